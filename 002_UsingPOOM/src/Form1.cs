@@ -119,6 +119,11 @@ namespace UsingPOOM
 		#endregion
 		#region Private
 
+		static void Main()
+		{
+			Application.Run(new Form1());
+		}
+
 		private void Form1_Load(object sender, System.EventArgs e)
 		{
 			// Logon to all stores.

@@ -148,3 +148,69 @@ namespace Microsoft.WindowsMobile.PocketOutlook
         }
     }
 }
+
+namespace PocketOutlook
+{
+    using Microsoft.WindowsMobile.PocketOutlook;
+
+    public enum OlDefaultFolders
+    {
+        olFolderContacts,
+        olFolderCalendar
+    }
+
+    public class ApplicationClass
+    {
+        OutlookSession session;
+
+        public void Logon(int hwnd)
+        {
+            session = new OutlookSession();
+        }
+
+        public void Logoff()
+        {
+            session.Dispose();
+        }
+
+        public Folder GetDefaultFolder(OlDefaultFolders folder)
+        {
+            bool contacts = folder == OlDefaultFolders.olFolderContacts;
+            return new Folder { Items = new Items { Session = session, Kind = contacts ? "Contact" : "Appointment", ItemType = contacts ? typeof(ContactItem) : typeof(AppointmentItem) } };
+        }
+    }
+
+    public class Folder
+    {
+        public Items Items { get; internal set; }
+    }
+
+    public class Items : StoreItems
+    {
+        public object Item(int index)
+        {
+            return Get(index - 1);
+        }
+
+        public object Add()
+        {
+            return New();
+        }
+    }
+
+    public class ContactItem : Contact
+    {
+        public void Save()
+        {
+            Update();
+        }
+    }
+
+    public class AppointmentItem : Appointment
+    {
+        public void Save()
+        {
+            Update();
+        }
+    }
+}

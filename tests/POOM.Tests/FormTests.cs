@@ -59,14 +59,14 @@ public class FormTests
         return dialog;
     }
 
-    [Theory, InlineData(typeof(ManagedPOOM.Form1))]
+    [Theory, InlineData(typeof(ManagedPOOM.Form1)), InlineData(typeof(UsingPOOM.Form1))]
     public void StartListsStoredContactsInOrder(Type formType)
     {
         using (Form form = Open(formType, "Ann Lee", "Bob Ray"))
             Assert.Equal(new[] { "Ann Lee", "Bob Ray" }, Listed(form));
     }
 
-    [Theory, InlineData(typeof(ManagedPOOM.Form1))]
+    [Theory, InlineData(typeof(ManagedPOOM.Form1)), InlineData(typeof(UsingPOOM.Form1))]
     public void DetailsShowsSelectedContactReadOnly(Type formType)
     {
         using (Form form = Open(formType, "Ann Lee", "Bob Ray"))
@@ -78,7 +78,7 @@ public class FormTests
         }
     }
 
-    [Theory, InlineData(typeof(ManagedPOOM.Form1))]
+    [Theory, InlineData(typeof(ManagedPOOM.Form1)), InlineData(typeof(UsingPOOM.Form1))]
     public void InsertStoresTypedNames(Type formType)
     {
         using (Form form = Open(formType, "Ann Lee"))
@@ -93,7 +93,7 @@ public class FormTests
         }
     }
 
-    [Theory, InlineData(typeof(ManagedPOOM.Form1))]
+    [Theory, InlineData(typeof(ManagedPOOM.Form1)), InlineData(typeof(UsingPOOM.Form1))]
     public void DeleteRemovesSelectedContact(Type formType)
     {
         using (Form form = Open(formType, "Ann Lee", "Bob Ray", "Cy Dee"))
@@ -105,7 +105,7 @@ public class FormTests
         }
     }
 
-    [Theory, InlineData(typeof(ManagedPOOM.Form1))]
+    [Theory, InlineData(typeof(ManagedPOOM.Form1)), InlineData(typeof(UsingPOOM.Form1))]
     public void MakeAppointmentWithFirstContactWhenNothingSelected(Type formType)
     {
         DateTime start = new DateTime(2027, 1, 2, 9, 30, 0);
@@ -119,7 +119,7 @@ public class FormTests
         }
     }
 
-    [Theory, InlineData(typeof(ManagedPOOM.Form1))]
+    [Theory, InlineData(typeof(ManagedPOOM.Form1)), InlineData(typeof(UsingPOOM.Form1))]
     public void DetailsDeleteAndAppointmentDoNothingOnEmptyList(Type formType)
     {
         using (Form form = Open(formType))
