@@ -37,7 +37,7 @@ namespace UsingPOOM
 			PocketOutlook.Folder contactsFolder = outlookApp.GetDefaultFolder(
 				PocketOutlook.OlDefaultFolders.olFolderContacts);
 					
-			PocketOutlook.Items contactItems = (PocketOutlook.Items) contactsFolder.Items;
+			PocketOutlook.Items contactItems = contactsFolder.Items;
 
 			// This check must come before the fallback below, because selecting row 0 of an empty
 			// list is out of range.
@@ -60,7 +60,7 @@ namespace UsingPOOM
 			PocketOutlook.Folder contactsFolder = outlookApp.GetDefaultFolder(
 				PocketOutlook.OlDefaultFolders.olFolderContacts);
 					
-			PocketOutlook.Items contactItems = (PocketOutlook.Items) contactsFolder.Items;
+			PocketOutlook.Items contactItems = contactsFolder.Items;
 			PocketOutlook.ContactItem newContactItem = (PocketOutlook.ContactItem)contactItems.Add();
 			ContactDetails dlg = new ContactDetails(newContactItem, true);
 			dlg.ShowDialog();
@@ -75,7 +75,7 @@ namespace UsingPOOM
 			PocketOutlook.Folder contactsFolder = outlookApp.GetDefaultFolder(
 				PocketOutlook.OlDefaultFolders.olFolderContacts);
 					
-			PocketOutlook.Items contactItems = (PocketOutlook.Items) contactsFolder.Items;
+			PocketOutlook.Items contactItems = contactsFolder.Items;
 
 			if(listBox1.Items.Count == 0) return;
 			if(listBox1.SelectedIndex == -1) listBox1.SelectedIndex = 0;
@@ -94,12 +94,12 @@ namespace UsingPOOM
 			PocketOutlook.Folder contactsFolder = outlookApp.GetDefaultFolder(
 				PocketOutlook.OlDefaultFolders.olFolderContacts);
 					
-			PocketOutlook.Items contactItems = (PocketOutlook.Items) contactsFolder.Items;
+			PocketOutlook.Items contactItems = contactsFolder.Items;
 
 			PocketOutlook.Folder calFolder = outlookApp.GetDefaultFolder(
 				PocketOutlook.OlDefaultFolders.olFolderCalendar);
 					
-			PocketOutlook.Items calItems = (PocketOutlook.Items) calFolder.Items;
+			PocketOutlook.Items calItems = calFolder.Items;
 
 			// Create the appointment item.
 			PocketOutlook.AppointmentItem newAppt = (PocketOutlook.AppointmentItem) 
@@ -147,7 +147,7 @@ namespace UsingPOOM
 			PocketOutlook.Folder contactsFolder = outlookApp.GetDefaultFolder(
 				PocketOutlook.OlDefaultFolders.olFolderContacts);
 					
-			PocketOutlook.Items contactItems = (PocketOutlook.Items) contactsFolder.Items;
+			PocketOutlook.Items contactItems = contactsFolder.Items;
 
 			// The list is cleared and refilled on every call, so repeated calls never duplicate
 			// rows.
